@@ -138,6 +138,7 @@ if (nodTemplate != null) {
 // match.
 string templateText=nodTemplate.InnerXml;
 templateText=templateText.Replace("Dundas", "BrightPastel");
+templateText=templateText.Replace("FrameBackGradientType", "BackGradientStyle");
 templateText=templateText.Replace("BackGradientType", "BackGradientStyle");
 templateText=templateText.Replace("FrameBackColor", "BackColor");
 templateText=templateText.Replace("FrameBackGradientEndColor", "BackSecondaryColor");
@@ -169,8 +170,6 @@ templateText=templateText.Replace("SmartLabels", "SmartLabelStyle");
 templateText=templateText.Replace("LineAnchorCap", "LineAnchorCapStyle");
 templateText=templateText.Replace("StartFromFirst", "IsStartFromFirst");
 templateText=templateText.Replace("FormulaFinancial", "FinancialFormula");
-templateText=templateText.Replace("FrameBackGradientType", "BackGradientStyle");
-templateText=templateText.Replace("CalloutLineAnchorCap", "CalloutLineAnchorCapStyle");
 templateText=templateText.Replace("HideOverlapped", "IsOverlappedHidden");
 templateText=templateText.Replace("Arrows", "ArrowStyle");
 templateText=templateText.Replace("LineStyle", "LineDashStyle");
