@@ -47,6 +47,44 @@ SetProperties(nod2.OuterXml);
  chart1.Serializer.Load(System.Xml.XmlReader.Create(new StringReader(xmlParam)));
  }
  }//SetValue;
+ /// <summary>
+ /// Applies a style template and graph type to the series already loaded by SetValue. It has no
+ /// catch: bad XML or a chart with no area named "Default" throws to the caller.
+ /// </summary>
+ public override void SetProperties(string xmlProperties) {
+XmlDocument xml = new XmlDocument();
+xml.XmlResolver = null;
+xml.LoadXml(xmlProperties);
+XmlNode nodTemplate = xml.SelectSingleNode("/Properties/template");
+if (nodTemplate != null) {
+// Le template est déjà au format Dundas : ni renommage ni attribut à supprimer
+ chart1.Serializer.Format = Dundas.Charting.WinControl.SerializationFormat.Xml;
+ chart1.Serializer.Content = Dundas.Charting.WinControl.SerializationContent.Appearance;
+ // On reset pas avant d'appliquer les informations du template
+ // Sinon on perd les points des séries
+ chart1.Serializer.ResetWhenLoading = false;
+ chart1.Serializer.Load(System.Xml.XmlReader.Create(new StringReader(nodTemplate.InnerXml)));
+ }
+XmlNode nodType = xml.SelectSingleNode("/Properties/GraphType");
+if (nodType != null) {
+// Change de type de graphe en mode natif
+ ChangeGraphType(nodType);
+// Est-on en mode Natif
+ if (_UseDundasNativeMode == false) {
+// Chaque point prend sa couleur dans la palette du graphe
+ if (_UseRollingPalette == true) {
+foreach (Series ss in chart1.Series) {
+ss.Palette = chart1.Palette;
+ }}
+// Affiche la legend
+ foreach (Legend ll in chart1.Legends) {
+ll.Enabled = _displayLegend;
+ }
+// Affiche les axes ?
+ chart1.ChartAreas["Default"].AxisX.LabelStyle.Enabled = _displayAxisLabel;
+}//UseDundasNativeMode
+}
+ }//SetProperties;
  private void ChangeGraphType(XmlNode nodType) {
 // Change le type de graphe pour mettre en mode natif
 string txtType = nodType.InnerText.ToUpperInvariant();
