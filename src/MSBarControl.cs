@@ -51,10 +51,12 @@ chart1.Titles.Clear();
                 // The recursive call sees markup starting with "<Chart", so it takes the
                 // old-format branch and clears the series again. Chart must be handled before
                 // Properties, because the template and graph type act on the series it creates.
+                // OuterXml escapes & and > again, so they are turned back to raw characters before
+                // the recursive call encodes the text once more.
                 if (nod1 != null)
                 {
                     // Set values....
-                    SetValue(nod1.OuterXml);
+                    SetValue(nod1.OuterXml.Replace("&gt;", ">").Replace("&amp;", "&"));
                 }//if
                 if (nod2 != null)
                 {
@@ -157,8 +159,8 @@ templateText=templateText.Replace("LabelsAutoFit", "IsLabelAutoFit");
 templateText=templateText.Replace("LabelAutoFitStyle", "LabelAutoFitStyles");
 templateText=templateText.Replace("LabelAlignment", "LabelAlignmentStyles");
 // The replacement is an A,R,G,B value with alpha 1 of 255, nearly invisible but not the named
-// Transparent color.
-templateText=templateText.Replace("Transparent", "1,64,64,64");
+// Transparent color. Only a whole attribute value matches, so the SemiTransparent palette is kept.
+templateText=templateText.Replace("=\"Transparent\"", "=\"1,64,64,64\"");
 templateText=templateText.Replace("SaveasImage", "SaveImage");
 templateText=templateText.Replace("ShowEndLabels", "IsEndLabelVisible");
 templateText=templateText.Replace("LineStyle", "LineDashStyle");
@@ -173,7 +175,7 @@ templateText=templateText.Replace("FormulaFinancial", "FinancialFormula");
 templateText=templateText.Replace("HideOverlapped", "IsOverlappedHidden");
 templateText=templateText.Replace("Arrows", "ArrowStyle");
 templateText=templateText.Replace("LineStyle", "LineDashStyle");
-templateText=templateText.Replace("Interlaced", "IsInterlaced");
+templateText=templateText.Replace("Interlaced=", "IsInterlaced=");
 templateText=templateText.Replace("Reverse", "IsReversed");
 templateText=templateText.Replace("Margin", "IsMarginVisible");
 templateText=templateText.Replace("XValueIndexed", "IsXValueIndexed");

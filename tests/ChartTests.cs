@@ -38,8 +38,9 @@ public class MSBarControlTests {
 
     [Fact]
     public void WrapperLoadsDataThenPieProperties() {
-        control.SetValue("<CUSTOM><Chart><Series>" + Series("A", 2) + Series("B", 3) + "</Series></Chart><Properties><GraphType>pie</GraphType></Properties></CUSTOM>");
+        control.SetValue("<CUSTOM><Chart><Series>" + Series("A", 2).Replace("P1", "R&D > 0") + Series("B", 3) + "</Series></Chart><Properties><GraphType>pie</GraphType></Properties></CUSTOM>");
         Assert.Equal(new[] { 2, 3 }, Chart.Series.Select(s => s.Points.Count));
+        Assert.Equal("R&D > 0", Chart.Series["A"].Points[0].AxisLabel);
         Assert.All(Chart.Series, s => {
             Assert.Equal(DV.SeriesChartType.Pie, s.ChartType);
             Assert.Equal("PieLabelStyle=disabled", s.CustomProperties);
@@ -63,6 +64,8 @@ public class MSBarControlTests {
         // One index across both series: B starts at colour 8 and its fourth point wraps to colour 0.
         Assert.Equal(Color.FromArgb(192, 0, 192), b.Points[0].Color);
         Assert.Equal(Color.FromArgb(138, 43, 226), b.Points[3].Color);
+        control.SetProperties("<Properties><template><Chart Palette=\"SemiTransparent\" /></template></Properties>");
+        Assert.Equal(DV.ChartColorPalette.SemiTransparent, Chart.Palette);
     }
 
     [Fact]
