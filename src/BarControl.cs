@@ -25,17 +25,17 @@ if (xmlParam.StartsWith("<CUSTOM>")) {
 XmlDocument xml = new XmlDocument();
 xml.XmlResolver = null;
 xml.LoadXml(xmlParam);
-XmlNode nod1 = xml.SelectSingleNode("/CUSTOM/Chart");
-XmlNode nod2 = xml.SelectSingleNode("/CUSTOM/Properties");
+XmlNode nodChart = xml.SelectSingleNode("/CUSTOM/Chart");
+XmlNode nodProperties = xml.SelectSingleNode("/CUSTOM/Properties");
 // The Chart node's markup starts with "<Chart", so the recursive call loads it through the data
 // branch below, before Properties is applied.
-if (nod1 != null) {
+if (nodChart != null) {
 // Set values....
-SetValue(nod1.OuterXml);
+SetValue(nodChart.OuterXml);
  }//if
-if (nod2 != null) {
+if (nodProperties != null) {
 // set Properties
-SetProperties(nod2.OuterXml);
+SetProperties(nodProperties.OuterXml);
  }//if
  } else {
 // Cas du controle Old

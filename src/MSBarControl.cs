@@ -16,7 +16,7 @@ InitializeComponent();
  // Supprime les séries et les titres par défaut
 chart1.Series.Clear();
 chart1.Titles.Clear();
- }//BarControl
+ }//MSBarControl
  /// <summary>
  /// Every ampersand becomes a character reference, so input is expected to carry raw ampersands:
  /// "R&amp;D" loads back as "R&amp;D". An existing entity such as "&amp;amp;" is escaped too and
@@ -46,22 +46,22 @@ chart1.Titles.Clear();
                 xml.LoadXml(xmlString);
                 // The root must be CUSTOM for these absolute paths to match; a missing node is
                 // skipped.
-                XmlNode nod1 = xml.SelectSingleNode("/CUSTOM/Chart");
-                XmlNode nod2 = xml.SelectSingleNode("/CUSTOM/Properties");
+                XmlNode nodChart = xml.SelectSingleNode("/CUSTOM/Chart");
+                XmlNode nodProperties = xml.SelectSingleNode("/CUSTOM/Properties");
                 // The recursive call sees markup starting with "<Chart", so it takes the
                 // old-format branch and clears the series again. Chart must be handled before
                 // Properties, because the template and graph type act on the series it creates.
                 // OuterXml escapes & and > again, so they are turned back to raw characters before
                 // the recursive call encodes the text once more.
-                if (nod1 != null)
+                if (nodChart != null)
                 {
                     // Set values....
-                    SetValue(nod1.OuterXml.Replace("&gt;", ">").Replace("&amp;", "&"));
+                    SetValue(nodChart.OuterXml.Replace("&gt;", ">").Replace("&amp;", "&"));
                 }//if
-                if (nod2 != null)
+                if (nodProperties != null)
                 {
                     // set Properties
-                    SetProperties(nod2.OuterXml);
+                    SetProperties(nodProperties.OuterXml);
                 }//if
             }
             else
